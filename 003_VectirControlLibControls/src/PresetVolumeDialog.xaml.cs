@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace VectirControlLib.Controls
+namespace Vectir.ControlLib.Controls
 {
     /// <summary>
     /// Interaction logic for PresetVolumeDialog.xaml

@@ -1,7 +1,7 @@
 using System.Windows;
 using System;
 
-namespace VectirControlLib.Controls
+namespace Vectir.ControlLib.Controls
 {
     /// <summary>
     /// Provides information about the old and new time selected in a <see cref="TimePicker"/>.
