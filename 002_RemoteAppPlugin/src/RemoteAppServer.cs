@@ -23,8 +23,6 @@ namespace RemoteAppPlugin
 
     using System.Drawing;
     using global::RemoteAppPlugin.DataSinkSource;
-    using SharedAssembly.Events.CustomEvents;
-    using SharedAssembly.Events.CustomEvents.Enums;
 
     public class RemoteAppServer : MarshalByRefObject
     {
