@@ -383,7 +383,7 @@ namespace RemoteApplication
                 {
                     ChannelServices.UnregisterChannel(tcpChannel);
                 }
-                catch (ArgumentException)
+                catch (RemotingException)
                 {
                 }
             }
@@ -395,7 +395,7 @@ namespace RemoteApplication
                 {
                     ChannelServices.UnregisterChannel(ipcChannel);
                 }
-                catch (ArgumentException)
+                catch (RemotingException)
                 {
                 }
             }
