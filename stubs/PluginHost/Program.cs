@@ -161,19 +161,18 @@ namespace PluginHost
             Image icon = plugin.Icon;
             Console.WriteLine(plugin.PluginName + ", ID " + plugin.PluginID + ", type " + plugin.TypeOfPlugin + ", by " + plugin.Author
                 + ", icon " + icon.Width + "x" + icon.Height + ", built " + plugin.ReleaseDate);
-            Console.WriteLine("Commands:");
-            foreach (CommandGroup group in plugin.CommandGroups)
-                Console.WriteLine("  " + group.GroupName + ": " + string.Join(", ", group.Commands.Select(c => c.ID + " " + c.Name)));
-            Console.WriteLine("Events:");
-            foreach (EventGroup group in plugin.EventGroups)
-                Console.WriteLine("  " + group.GroupName + ": " + string.Join(", ", group.Events.Select(e => e.ID + " " + e.Name)));
-            Console.WriteLine("Data sources:");
-            foreach (DataGroup group in plugin.DataSourceGroups)
-                Console.WriteLine("  " + group.GroupName + ": " + string.Join(", ", group.DataList.Select(d => d.ID + " " + d.Name)));
-            Console.WriteLine("Data sinks:");
-            foreach (DataGroup group in plugin.DataSinkGroups)
-                Console.WriteLine("  " + group.GroupName + ": " + string.Join(", ", group.DataList.Select(d => d.ID + " " + d.Name)));
+            Print("Commands:", plugin.CommandGroups.Select(g => g.GroupName + ": " + string.Join(", ", g.Commands.Select(c => c.ID + " " + c.Name))));
+            Print("Events:", plugin.EventGroups.Select(g => g.GroupName + ": " + string.Join(", ", g.Events.Select(e => e.ID + " " + e.Name))));
+            Print("Data sources:", plugin.DataSourceGroups.Select(g => g.GroupName + ": " + string.Join(", ", g.DataList.Select(d => d.ID + " " + d.Name))));
+            Print("Data sinks:", plugin.DataSinkGroups.Select(g => g.GroupName + ": " + string.Join(", ", g.DataList.Select(d => d.ID + " " + d.Name))));
             Console.WriteLine(Usage);
+        }
+
+        static void Print(string title, IEnumerable<string> groups)
+        {
+            Console.WriteLine(title);
+            foreach (string group in groups)
+                Console.WriteLine("  " + group);
         }
     }
 }
