@@ -102,7 +102,9 @@ namespace PluginHost
 
         static string Call(IVectir plugin, string[] words)
         {
-            int id = words.Length > 1 ? int.Parse(words[1]) : 0;
+            int id = 0;
+            if (words.Length > 1 && !int.TryParse(words[1], out id))
+                return Usage;
             string rest = words.Length > 2 ? words[2] : "";
             switch (words[0])
             {
