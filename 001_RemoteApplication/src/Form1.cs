@@ -252,6 +252,8 @@ namespace RemoteApplication
                 ht["port"] = 8081;
                 ht["name"] = "MessageClient";
                 ht["exclusiveAddressUse"] = "False";
+                // The server's channel is secure and takes only authenticated peers.
+                ht["secure"] = "True";
                 tcpChannel = new TcpChannel(ht, null, serverProvider);
                 ChannelServices.RegisterChannel(tcpChannel, false);
 

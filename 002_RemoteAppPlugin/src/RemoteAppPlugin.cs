@@ -114,8 +114,8 @@ namespace RemoteAppPlugin
 
                 Stream file = thisExe.GetManifestResourceStream("RemoteAppPlugin.resources.icon.png");
 
+                // The bitmap reads from its stream for as long as it lives, so the stream stays open.
                 Bitmap bm = new Bitmap(file);
-                file.Dispose();
                 return bm;
             }
         }

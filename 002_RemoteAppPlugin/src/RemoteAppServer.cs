@@ -106,6 +106,8 @@ namespace RemoteAppPlugin
 
             ipcProps["port"] = "8080";
             ipcProps["exclusiveAddressUse"] = "False";
+            // Full lets the client hand in its callback, so only authenticated peers may connect.
+            ipcProps["secure"] = "True";
             tcpChannel = new TcpChannel(ipcProps, clientProv, serverProv);
 
             ChannelServices.RegisterChannel(tcpChannel, false);
