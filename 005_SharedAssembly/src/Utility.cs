@@ -28,12 +28,10 @@ namespace SharedAssembly
         /// </summary>
         public static Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                Image ret = Image.FromStream(ms, true);
-                ms.Dispose();
-                return ret;
-            }
+            // The image reads from its stream for as long as it lives, so the stream stays open.
+            MemoryStream ms = new MemoryStream(byteArrayIn);
+            Image ret = Image.FromStream(ms, true);
+            return ret;
         }
 
         /// <summary>
