@@ -120,8 +120,8 @@ namespace PluginTemplate
                 // The resource name is the default namespace plus folder plus file name and must
                 // match the embedded file.
                 Stream ImageStream = assembly.GetManifestResourceStream("PluginTemplate.resources.icon.png");
+                // The bitmap reads from its stream for as long as it lives, so the stream stays open.
                 Bitmap bm = new Bitmap(ImageStream);
-                ImageStream.Dispose();
                 return (Image)bm;
             }
         }
