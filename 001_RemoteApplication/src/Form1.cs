@@ -638,10 +638,18 @@ namespace RemoteApplication
                         if ((image.Width > pictureBoxDatabound.Width) || (image.Height > pictureBoxDatabound.Height))
                         {
                             //Resize image                            
+                            Image original = image;
                             image = Utility.ResizeImage(image, pictureBoxDatabound.Width, pictureBoxDatabound.Height);
+                            original.Dispose();
                         }
 
+                        //Show the new image, then release the one shown before
+                        Image previous = pictureBoxDatabound.Image;
                         pictureBoxDatabound.Image = image;
+                        if (previous != null)
+                        {
+                            previous.Dispose();
+                        }
                     }
                     break;
             }
@@ -856,9 +864,8 @@ namespace RemoteApplication
                             MemoryStream ms = new MemoryStream();
                             loadImage.Save(ms, loadImage.RawFormat);
 
-                            //Create a new image
+                            //Create a new image; it reads from the stream for as long as it lives
                             imageFromFile = Image.FromStream(ms, true);
-                            ms.Dispose();
                         }
                         else
                         {
@@ -868,11 +875,14 @@ namespace RemoteApplication
                         }
 
                         loadImage.Dispose();
-                        fileStream.Dispose(); 
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message, "Remote Application", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    finally
+                    {
+                        fileStream.Dispose();
                     }
                 }
             }
