@@ -36,8 +36,8 @@ namespace RemoteAppPlugin
 
             // Any value other than exactly "Local", including a missing or empty setting, selects
             // Network.
-            string firmwareRADeposition = getSettingDlgt("ClientAppLocation");
-            if (firmwareRADeposition == "Local")
+            string clientAppLocation = getSettingDlgt("ClientAppLocation");
+            if (clientAppLocation == "Local")
             {
                 radioBtnLocal.IsChecked = true;
             }

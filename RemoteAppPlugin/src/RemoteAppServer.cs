@@ -40,7 +40,7 @@ namespace RemoteAppPlugin
         //Network and shared data members
         TcpChannel tcpChannel = null;
         IpcChannel ipcChannel = null;
-        SharedObject so = null;
+        SharedObject sharedObject = null;
 
         ClientCallback clientCallback = null;
 
@@ -100,20 +100,20 @@ namespace RemoteAppPlugin
 
             // set up remoting channels on the class
             //
-            IDictionary ipcProps = new Hashtable();
-            ipcProps["name"] = "MessageServer";
-            ipcProps["portName"] = "8080";
+            IDictionary tcpProps = new Hashtable();
+            tcpProps["name"] = "MessageServer";
+            tcpProps["portName"] = "8080";
 
-            ipcProps["port"] = "8080";
-            ipcProps["exclusiveAddressUse"] = "False";
+            tcpProps["port"] = "8080";
+            tcpProps["exclusiveAddressUse"] = "False";
             // Full lets the client hand in its callback, so only authenticated peers may connect.
-            ipcProps["secure"] = "True";
-            tcpChannel = new TcpChannel(ipcProps, clientProv, serverProv);
+            tcpProps["secure"] = "True";
+            tcpChannel = new TcpChannel(tcpProps, clientProv, serverProv);
 
             ChannelServices.RegisterChannel(tcpChannel, false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(SharedAssembly.SharedObject), "MessageServer.rem",
                             WellKnownObjectMode.Singleton);
-            so = (SharedObject)Activator.GetObject(typeof(SharedAssembly.SharedObject), "tcp://localhost:8080/MessageServer.rem");
+            sharedObject = (SharedObject)Activator.GetObject(typeof(SharedAssembly.SharedObject), "tcp://localhost:8080/MessageServer.rem");
 
             RegisterClientEvents(); 
         }
@@ -138,7 +138,7 @@ namespace RemoteAppPlugin
             ChannelServices.RegisterChannel(ipcChannel, false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(SharedAssembly.SharedObject), "MessageServer.rem",
                             WellKnownObjectMode.Singleton);
-            so = (SharedObject)Activator.GetObject(typeof(SharedAssembly.SharedObject), "ipc://MessageServer/MessageServer.rem");
+            sharedObject = (SharedObject)Activator.GetObject(typeof(SharedAssembly.SharedObject), "ipc://MessageServer/MessageServer.rem");
 
             RegisterClientEvents();
 
@@ -157,17 +157,17 @@ namespace RemoteAppPlugin
 
             clientCallback.OnClientConnected += new OnClientConnectedDelegate(clientCallback_OnClientConnected);
 
-            so.RegisterClientCallback(clientCallback);
+            sharedObject.RegisterClientCallback(clientCallback);
            
         }
 
         #region IDisposable Members
         public void Close()
         {
-            if (so != null)
+            if (sharedObject != null)
             {
-                so.ServerOffline();
-                so.UnRegisterClientCallback(); 
+                sharedObject.ServerOffline();
+                sharedObject.UnRegisterClientCallback(); 
             }
             if (tcpChannel != null)
                 ChannelServices.UnregisterChannel(tcpChannel);
@@ -177,7 +177,7 @@ namespace RemoteAppPlugin
                 ChannelServices.UnregisterChannel(ipcChannel);
             ipcChannel = null;
             
-            so = null;
+            sharedObject = null;
 
         }
         #endregion
@@ -253,9 +253,9 @@ namespace RemoteAppPlugin
         public bool ServerStringDataChanged(int dataID, string value)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerStringDataChanged(dataID, value);
+                    sharedObject.ServerStringDataChanged(dataID, value);
                     return true;
                 }
             }
@@ -266,9 +266,9 @@ namespace RemoteAppPlugin
         public bool ServerStringListChanged(int dataID, List<string> value)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerStringListChanged(dataID, value);
+                    sharedObject.ServerStringListChanged(dataID, value);
                     return true;
                 }
             }
@@ -279,9 +279,9 @@ namespace RemoteAppPlugin
         public bool ServerIntegerDataChanged(int dataID, int value)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerIntegerDataChanged(dataID, value);
+                    sharedObject.ServerIntegerDataChanged(dataID, value);
                     return true;
                 }
             }
@@ -292,9 +292,9 @@ namespace RemoteAppPlugin
         public bool ServerImageDataChanged(int dataID, Image value)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerImageChanged(dataID, Utility.ImageToByteArray(value));
+                    sharedObject.ServerImageChanged(dataID, Utility.ImageToByteArray(value));
                     return true;
                 }
             }
@@ -305,9 +305,9 @@ namespace RemoteAppPlugin
         public bool DatasourceRefreshRequest(int dataID)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerDataSourceReq(dataID);
+                    sharedObject.ServerDataSourceReq(dataID);
                     return true;
                 }
             }
@@ -319,9 +319,9 @@ namespace RemoteAppPlugin
         public bool RunServerCommand(int commandID)
         {
             {
-                if (so != null)
+                if (sharedObject != null)
                 {
-                    so.ServerCommandReq(commandID);
+                    sharedObject.ServerCommandReq(commandID);
                     return true;
                 }
             }
