@@ -49,10 +49,10 @@ namespace SharedAssembly.Callback
                 OnServerImageChanged(dataID, value);
         }
 
-        public void ServerEvent(int dataID)
+        public void ServerEvent(int eventID)
         {
             if (OnServerEvent != null)
-                OnServerEvent(dataID);
+                OnServerEvent(eventID);
         }
 
         /// <summary>

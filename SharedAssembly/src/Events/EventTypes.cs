@@ -20,10 +20,6 @@ namespace SharedAssembly.Events
     public delegate void OnServerStringDataChangedDelegate(int dataID, string value);
     public delegate void OnServerStringListChangedDelegate(int dataID, List<string> value);
     public delegate void OnServerImageChangedDelegate(int dataID, byte[] value);
-    /// <summary>
-    /// The parameter is named eventID here, while ServerCallback.ServerEvent names it dataID. The
-    /// same value passes through either way.
-    /// </summary>
     public delegate void OnServerEventDelegate(int eventID);
     public delegate void OnServerCommandReqDelegate(int commandID);
     public delegate void OnServerDataSourceReqDelegate(int dataID);
