@@ -15,9 +15,7 @@ namespace RemoteApplication
         ClientTextBox2 = DataID.TEXTBOX2_SOURCE,
         FixedMenu = DataID.FIXED_MENU_ITEMS_SOURCE,
         FixedMenuItemSelected = DataID.FIXED_MENU_SELECTION_SOURCE,
-        FixedMenuItemSelected1 = DataID.FIXED_MENU_SELECTION_SOURCE,
-        FixedMenuItemSelected_Alt = DataID.FIXED_MENU_SELECTION_SOURCE,
-        DataboundMenuItemSelected1 = DataID.DATABOUND_MENU_SELECTION_SOURCE,
+        ClientDataboundMenuItemSelected = DataID.DATABOUND_MENU_SELECTION_SOURCE,
         ClientImage = DataID.IMAGE_SOURCE,
 
         ServerTrackbar1 = DataID.TRACKBAR_SINK_1,
@@ -26,7 +24,7 @@ namespace RemoteApplication
         ServerTextbox2 = DataID.TEXTBOX4_SINK,
         DataboundMenu = DataID.DATABOUND_MENU_ITEMS_SINK,
         DataboundMenuItemSelected = DataID.DATABOUND_MENU_SELECTION_SINK,
-        DataboundMenuItemSelected_Alt = DataID.FIXED_MENU_SELECTION_SINK,
+        ServerFixedMenuItemSelected = DataID.FIXED_MENU_SELECTION_SINK,
         ServerImage = DataID.IMAGE_SINK,
 
         ClientButton1 = EventID.BUTTON_1_CLICK,

@@ -52,7 +52,7 @@ namespace RemoteApplication
             serverCallback.OnServerDataSourceReq += new OnServerDataSourceReqDelegate(serverCallback_OnServerDataSourceReq);
             serverCallback.OnServerOffline += new OnServerOfflineDelegate(serverCallback_OnServerOffline);
 
-            //Create a timer to monitor the status of the ipc channel
+            //Create a timer to monitor the status of the server connection
             serverConnectionTmr = new System.Windows.Forms.Timer();
             serverConnectionTmr.Interval = 2000;
             serverConnectionTmr.Tick += new EventHandler(serverConnectionTmr_Tick);
@@ -296,7 +296,7 @@ namespace RemoteApplication
 
                     //Request each datasource to be sent
                     RefreshDatasource((int)DataType.FixedMenu);
-                    RefreshDatasource((int)DataType.FixedMenuItemSelected1);
+                    RefreshDatasource((int)DataType.FixedMenuItemSelected);
                     RefreshDatasource((int)DataType.ClientTextBox1);
                     RefreshDatasource((int)DataType.ClientTextBox2);
                     RefreshDatasource((int)DataType.ClientImage);
@@ -316,8 +316,8 @@ namespace RemoteApplication
 
                     MessageBox.Show("Failed to connect to the Fenravik server. Please make sure Fenravik is running.", "Remote Application", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    //Unregister ipc channel
-                    UnregisterIPC();
+                    //Unregister the channels
+                    UnregisterChannels();
                 }
             }         
         }
@@ -344,7 +344,7 @@ namespace RemoteApplication
             //Update the client
             OnServerOffline();
 
-            //Set IPC to null
+            //Set the shared object to null
             sharedObject = null;
         }
 
@@ -353,8 +353,8 @@ namespace RemoteApplication
         /// </summary>
         private void OnServerOffline()
         {
-            //Unregister ipc channel
-            UnregisterIPC();
+            //Unregister the channels
+            UnregisterChannels();
 
             //Update the form
             serverConnected = false;
@@ -375,9 +375,9 @@ namespace RemoteApplication
         }
 
         /// <summary>
-        /// Unregister the ipc channel
+        /// Unregister the tcp and ipc channels
         /// </summary>
-        private void UnregisterIPC()
+        private void UnregisterChannels()
         {
             if (tcpChannel != null)
             {
@@ -594,12 +594,12 @@ namespace RemoteApplication
                     break;
 
                 //Databound menu item has been selected on server. This triggers a fixed menu item for remote to display
-                case (int)DataType.DataboundMenuItemSelected_Alt:
+                case (int)DataType.ServerFixedMenuItemSelected:
                     if (listBoxFixedMenu.Items.Contains(value))
                     {
                         listBoxFixedMenu.SelectedIndex = listBoxFixedMenu.Items.IndexOf(value);                        
                     }
-                    sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected_Alt, value);
+                    sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected, value);
                     break;
             }
         }
@@ -761,14 +761,14 @@ namespace RemoteApplication
                     break;
 
                 //Fixed menu item selected
-                case (int)DataType.FixedMenuItemSelected1:
+                case (int)DataType.FixedMenuItemSelected:
                     if (listBoxFixedMenu.SelectedIndex >= 0)
                     {
-                        sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected1, listBoxFixedMenu.Items[listBoxFixedMenu.SelectedIndex].ToString());
+                        sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected, listBoxFixedMenu.Items[listBoxFixedMenu.SelectedIndex].ToString());
                     }
                     else
                     {
-                        sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected1, "");
+                        sharedObject.ClientStringDataChanged((int)DataType.FixedMenuItemSelected, "");
                     }
                     break;
 
@@ -820,7 +820,7 @@ namespace RemoteApplication
                 if (listBoxDataboundMenu.SelectedIndex >= 0)
                 {
                     string value = listBoxDataboundMenu.Items[listBoxDataboundMenu.SelectedIndex].ToString();
-                    sharedObject.ClientStringDataChanged((int)DataType.DataboundMenuItemSelected1, value);
+                    sharedObject.ClientStringDataChanged((int)DataType.ClientDataboundMenuItemSelected, value);
                 }
             }
         }
