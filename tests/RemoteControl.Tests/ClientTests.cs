@@ -13,7 +13,7 @@ using Xunit;
 namespace RemoteControl.Tests
 {
     /// <summary>
-    /// The client against RemoteAppPlugin over real remoting channels (jobs 1-11, 14-17).
+    /// The client against RemoteAppPlugin over real remoting channels.
     /// </summary>
     public class ClientTests
     {

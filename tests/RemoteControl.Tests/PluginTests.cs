@@ -10,7 +10,7 @@ using Xunit;
 namespace RemoteControl.Tests
 {
     /// <summary>
-    /// The two plugins as the host sees them before any client joins (jobs 12, 13, 15, 19-23).
+    /// The two plugins as the host sees them before any client joins.
     /// </summary>
     public class PluginTests
     {
