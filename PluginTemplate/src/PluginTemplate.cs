@@ -121,8 +121,7 @@ namespace PluginTemplate
                 // match the embedded file.
                 Stream ImageStream = assembly.GetManifestResourceStream("PluginTemplate.resources.icon.png");
                 // The bitmap reads from its stream for as long as it lives, so the stream stays open.
-                Bitmap bm = new Bitmap(ImageStream);
-                return (Image)bm;
+                return new Bitmap(ImageStream);
             }
         }
 

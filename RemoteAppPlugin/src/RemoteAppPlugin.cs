@@ -109,14 +109,10 @@ namespace RemoteAppPlugin
         {
             get
             {
-                Assembly thisExe;
-                thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-
-                Stream file = thisExe.GetManifestResourceStream("RemoteAppPlugin.resources.icon.png");
+                Stream file = Assembly.GetExecutingAssembly().GetManifestResourceStream("RemoteAppPlugin.resources.icon.png");
 
                 // The bitmap reads from its stream for as long as it lives, so the stream stays open.
-                Bitmap bm = new Bitmap(file);
-                return bm;
+                return new Bitmap(file);
             }
         }
 

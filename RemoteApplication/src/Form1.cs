@@ -61,8 +61,7 @@ namespace RemoteApplication
             listBoxFixedMenu.DataSource = fixedMenuItems;
 
             //Set the default image dimensions
-            Bitmap defaultImage = new Bitmap(pictureBoxFileImage.Width, pictureBoxFileImage.Height);
-            this.defaultImage = defaultImage;
+            defaultImage = new Bitmap(pictureBoxFileImage.Width, pictureBoxFileImage.Height);
         }
 
         #region Client Events
@@ -226,7 +225,7 @@ namespace RemoteApplication
                 //Ping server
                 try
                 {
-                    sharedObject.PingServer().ToString();
+                    sharedObject.PingServer();
                 }
                 catch (Exception)
                 {

@@ -16,9 +16,7 @@ namespace SharedAssembly
             using (MemoryStream ms = new MemoryStream())
             {
                 imageIn.Save(ms, ImageFormat.Png);
-                byte[] ret = ms.ToArray();
-                ms.Dispose();
-                return ret;
+                return ms.ToArray();
             }
         }
 
@@ -30,8 +28,7 @@ namespace SharedAssembly
         {
             // The image reads from its stream for as long as it lives, so the stream stays open.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image ret = Image.FromStream(ms, true);
-            return ret;
+            return Image.FromStream(ms, true);
         }
 
         /// <summary>
@@ -59,9 +56,7 @@ namespace SharedAssembly
 
             // Returns a new Image that the caller must dispose. The original is left to the
             // caller.
-            Image newImage = originalImage.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
-
-            return newImage;
+            return originalImage.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
         }
     }
 }
